@@ -1,22 +1,9 @@
 using System.Windows.Forms;
 
-namespace NetMeter
+namespace brirero
 {
     public partial class Form1
     {
-        /// <summary>
-        /// Clean up any resources being used.
-        /// </summary>
-        /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && (components != null))
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
-
         private void sizeSettingsMenu_Click(object sender, System.EventArgs e)
         {
             using (setSizeForm setSizeFormInstance = new setSizeForm())

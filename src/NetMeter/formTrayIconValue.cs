@@ -5,7 +5,7 @@ using System.Linq;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 
-namespace NetMeter
+namespace brirero
 {
     /// <summary>
     /// Modal dialog for nine tray icon thresholds in KB/s. Changes reach

@@ -1,4 +1,4 @@
-namespace NetMeter {
+namespace brirero {
     partial class setColorForm {
         private System.ComponentModel.IContainer components = null;
 

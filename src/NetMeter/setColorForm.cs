@@ -2,9 +2,9 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using NetMeter.Properties;
+using brirero.Properties;
 
-namespace NetMeter {
+namespace brirero {
     public partial class setColorForm : Form {
         public setColorForm() {
             InitializeComponent();

@@ -55,7 +55,8 @@ namespace brirero
         {
             normal,
             auto,
-            custom
+            custom,
+            kbOrMbInDropDownList = normal
         }
 
         public enum modeEnum

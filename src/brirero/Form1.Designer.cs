@@ -1297,7 +1297,7 @@ namespace brirero
             this.calvoDexInfoMenu.Name = "calvoDexInfoMenu";
             this.calvoDexInfoMenu.Size = new System.Drawing.Size(186, 26);
             this.calvoDexInfoMenu.Text = "由 demo_user 汉化";
-            this.calvoDexInfoMenu.Click += new System.EventHandler(this.calvoDexInfoMenu_Click);
+            this.calvoDexInfoMenu.Click += new System.EventHandler(this.winToolsInfoMenu_Click);
             // 
             // exitMenu
             // 

@@ -13,7 +13,6 @@ namespace brirero
 {
     public partial class Form1 : Form
     {
-        private System.ComponentModel.IContainer components;
         private ContextMenuStrip contextMenuStrip1;
         private ToolStripMenuItem aboutMenu;
         private ToolStripMenuItem exitMenu;

@@ -91,8 +91,8 @@ namespace brirero {
         private Icon iconProgressBar() {
             // The percent is scaled to 16 pixel rows, so 50% gives 8 rows. It is then clamped to
             // 0..16 so out-of-range percentages cannot draw outside the icon.
-            int up = (upOrDownPercent(true) * 16) / 100;
-            int down = (upOrDownPercent(false) * 16) / 100;
+            int up = (upOrDownPercent(false) * 16) / 100;
+            int down = (upOrDownPercent(true) * 16) / 100;
             if (up < 0) up = 0;
             if (down < 0) down = 0;
             if (up > 16) up = 16;

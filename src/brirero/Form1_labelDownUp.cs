@@ -17,7 +17,7 @@ namespace brirero {
         /// Units are decimal thousands with decimals reduced as magnitude grows: 9 500 gives
         /// "9.50K", 250 000 gives "250K", 3 400 000 gives "3.4M".
         /// </summary>
-        private string downUpFormat(float data) {
+        internal static string downUpFormat(float data) {
             if (data < 10000) return (data / 1000f).ToString("n2") + "K";
             if (data < 100000) return (data / 1000f).ToString("n1") + "K";
             if (data < 1000000) return (data / 1000f).ToString("n0") + "K";

@@ -505,19 +505,8 @@ namespace brirero {
         }
 
         private string pingText() {
-            List<string> pingSites = new List<string>();
-            string pingAdd = "google.com";
-            pingSites.Add(pingAdd);
-            pingAdd = "facebook.com";
-            pingSites.Add(pingAdd);
-            pingAdd = "twitter.com";
-            pingSites.Add(pingAdd);
-            pingAdd = "8.8.8.8";
-            pingSites.Add(pingAdd);
-            pingAdd = "8.8.4.4";
-            pingSites.Add(pingAdd);
-            pingAdd = "bing.com";
-            pingSites.Add(pingAdd);
+            // The targets come from the pingSites setting (the .exe.config), comma-separated.
+            List<string> pingSites = new List<string>(Settings.Default.pingSites.Split(','));
             // The user's custom target is pinged last. If it is empty or invalid, its Send throws,
             // and the catch writes the message into that line.
             pingSites.Add(global.customPing);
