@@ -8,4 +8,4 @@ if ! command -v mono >/dev/null || ! command -v xvfb-run >/dev/null || ! command
 fi
 dotnet build tests/brirero.Tests/brirero.Tests.csproj
 xvfb-run -a mono "$HOME/.nuget/packages/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe" \
-  tests/brirero.Tests/bin/Debug/net48/brirero.Tests.dll
+  tests/brirero.Tests/bin/Debug/net48/brirero.Tests.dll -noshadow

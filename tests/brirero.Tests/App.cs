@@ -26,10 +26,13 @@ namespace brirero.Tests
             // The README's start command creates the Run key, as Windows always has it.
             Directory.CreateDirectory(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile),
                 ".mono/registry/CurrentUser/software/microsoft/windows/currentversion/run"));
+            // Ping targets on this machine only: the setting that the .exe.config gives the program.
+            Properties.Settings.Default["pingSites"] = "127.0.0.1,127.0.0.2";
             Form1 created = null;
             var ready = new ManualResetEventSlim();
             var thread = new Thread(() =>
             {
+                Thread.CurrentThread.CurrentCulture = System.Globalization.CultureInfo.InvariantCulture;
                 created = new Form1();
                 created.Load += (s, e) => ready.Set();
                 Application.Run(created);
@@ -60,27 +63,46 @@ namespace brirero.Tests
         {
             ToolStripMenuItem owner = Menu(parent);
             ToolStripItem clicked = owner.DropDownItems.Cast<ToolStripItem>().First(i => i.Name == item || i.Text == item);
-            string handler = parent + "_DropDownItemClicked";
-            Call(Form, handler, owner, new ToolStripItemClickedEventArgs(clicked));
-            if (clicked is ToolStripMenuItem menuItem && Form.GetType().GetMethod(item + "_Click", BindingFlags.Instance | BindingFlags.NonPublic) != null)
-                Call(Form, item + "_Click", clicked, EventArgs.Empty);
+            Call(Form, parent + "_DropDownItemClicked", owner, new ToolStripItemClickedEventArgs(clicked));
+        }
+
+        /// <summary>Sets the data the graph routines read: the newest samples first.</summary>
+        public static void Samples(float download, float upload)
+        {
+            for (int i = 0; i < Form1.global.puffDarab; i++)
+            {
+                Form1.global.downloadPuff[i] = download;
+                Form1.global.uploadPuff[i] = upload;
+            }
         }
 
         /// <summary>
         /// Answers the next modal window (a dialog or a message box) from a timer on the UI thread,
         /// while the code that opened it waits in its modal loop.
         /// </summary>
-        public static void Answer(Action<Form> answer)
+        public static void Answer(Action<Form> answer, Func<Form, bool> which = null)
         {
             var timer = new System.Windows.Forms.Timer { Interval = 200 };
             timer.Tick += (s, e) =>
             {
-                Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible);
+                Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible && (which == null || which(f)));
                 if (dialog == null) return;
                 timer.Stop();
                 answer(dialog);
             };
             timer.Start();
+        }
+
+        /// <summary>Answers the coming number dialogs (InputBox) one after the other with OK.</summary>
+        public static void Enter(params string[] entries)
+        {
+            if (entries.Length == 0) return;
+            Answer(box =>
+            {
+                Enter(entries.Skip(1).ToArray());
+                box.Controls.OfType<TextBox>().Single().Text = entries[0];
+                box.Controls.OfType<Button>().Single(b => b.DialogResult == DialogResult.OK).PerformClick();
+            });
         }
 
         /// <summary>The text a message box shows: its caption and its message.</summary>
