@@ -26,8 +26,6 @@ namespace brirero.Tests
             // The README's start command creates the Run key, as Windows always has it.
             Directory.CreateDirectory(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile),
                 ".mono/registry/CurrentUser/software/microsoft/windows/currentversion/run"));
-            // Ping targets on this machine only: the setting that the .exe.config gives the program.
-            Properties.Settings.Default["pingSites"] = "127.0.0.1,127.0.0.2";
             Form1 created = null;
             var ready = new ManualResetEventSlim();
             var thread = new Thread(() =>
