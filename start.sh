@@ -12,7 +12,8 @@ mkdir -p "$HOME/.mono/registry/CurrentUser/software/microsoft/windows/currentver
 out=src/bin/Debug/net48
 # Mono names every other Mono process after its host binary, so the host is copied under the
 # program's own name: the single-instance check in Form1 then sees a running copy.
-cp "$(readlink -f "$(command -v mono)")" "$out/brirero"
+host=$(readlink -f "$(command -v mono)")
+cmp -s "$host" "$out/brirero" || { cp "$host" "$out/brirero.new" && mv -f "$out/brirero.new" "$out/brirero"; }
 cd "$out"
 if [ -n "${DISPLAY:-}" ]; then exec ./brirero brirero.exe; fi
 exec xvfb-run -a ./brirero brirero.exe
