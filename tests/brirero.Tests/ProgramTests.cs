@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using brirero.Properties;
 using Xunit;
@@ -54,7 +55,7 @@ namespace brirero.Tests
                 foreach (string handler in new[] { "appNameMenu_Click", "appVersionMenu_Click", "winToolsInfoMenu_Click" })
                     show(() => Call(f, handler, null, EventArgs.Empty));
                 show(() => Choose("toolsMenu", "addLEDsMenu"));
-                Assert.Equal("版本: " + Application.ProductVersion, Menu("appVersionMenu").Text);
+                Assert.Equal("版本: " + typeof(Form1).Assembly.GetCustomAttribute<AssemblyInformationalVersionAttribute>().InformationalVersion, Menu("appVersionMenu").Text);
             });
             Assert.Equal(4, said.Count);
             Assert.All(said, text => Assert.StartsWith("brirero 错误\n", text));
