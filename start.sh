@@ -2,10 +2,7 @@
 # Builds and starts the program under Mono, on a virtual display when there is none.
 set -euo pipefail
 cd "$(dirname "$0")"
-if ! command -v mono >/dev/null || ! command -v xvfb-run >/dev/null || ! command -v gcc >/dev/null; then
-  apt-get update
-  DEBIAN_FRONTEND=noninteractive apt-get install -y mono-complete xvfb xauth gcc
-fi
+bash install.sh
 dotnet build src/brirero.csproj
 # Windows always has the Run key that 自动启动 writes; Mono's file-backed registry gets it here.
 mkdir -p "$HOME/.mono/registry/CurrentUser/software/microsoft/windows/currentversion/run"
