@@ -76,7 +76,7 @@ namespace brirero
             if (e.ClickedItem == this.hourMenu) Form1.global.pastGraphIsHour = true;
             else if (e.ClickedItem == this.dayMenu) Form1.global.pastGraphIsHour = false;
             else if (e.ClickedItem == this.logMenu) Form1.global.pastGraphIsLog = !Form1.global.pastGraphIsLog;
-            else if (Array.IndexOf(this.typeMenus, e.ClickedItem) >= 0) Form1.global.pastGraphType = Array.IndexOf(this.typeMenus, e.ClickedItem);
+            else if (Array.IndexOf(this.typeMenus, e.ClickedItem) is int type && type >= 0) Form1.global.pastGraphType = type;
             this.menuToState();
         }
 
