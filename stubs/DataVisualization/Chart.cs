@@ -186,15 +186,14 @@ namespace System.Windows.Forms.DataVisualization.Charting
             var all = shown.SelectMany(s => s.Points).ToList();
 
             double yMax = area.AxisY.Maximum;
-            bool automatic = double.IsNaN(yMax);
-            if (automatic) yMax = all.Count > 0 ? all.Max(p => p.Y) : 0;
-            if (yMax <= 0) yMax = 1;
-            if (automatic)
+            if (double.IsNaN(yMax))
             {
+                yMax = all.Count > 0 ? all.Max(p => p.Y) : 0;
                 // an automatic axis ends on 1, 2, 2.5 or 5 times a power of ten, so its quarters are round too
                 double power = Math.Pow(10, Math.Floor(Math.Log10(yMax)));
-                yMax = power * new[] { 1, 2, 2.5, 5, 10 }.First(f => f * power >= yMax);
+                if (yMax > 0) yMax = power * new[] { 1, 2, 2.5, 5, 10 }.First(f => f * power >= yMax);
             }
+            if (yMax <= 0) yMax = 1;
             float xMin = all.Count > 0 ? all.Min(p => p.X) : 0;
             float xMax = all.Count > 0 ? all.Max(p => p.X) : 1;
             if (xMax <= xMin) xMax = xMin + 1;
