@@ -39,6 +39,13 @@ namespace brirero.Tests
             thread.IsBackground = true;
             thread.Start();
             ready.Wait(TimeSpan.FromSeconds(60));
+            // Before xunit unloads the test domain, the UI thread closes its forms and leaves its message
+            // loop itself, so the unload neither aborts it mid-paint nor leaves its buffers to the finalizer.
+            AppDomain.CurrentDomain.DomainUnload += (s, e) =>
+            {
+                created.BeginInvoke((Action)Application.ExitThread);
+                thread.Join(TimeSpan.FromSeconds(30));
+            };
             return created;
         }
 
