@@ -32,7 +32,9 @@ namespace brirero.Tests
             {
                 Thread.CurrentThread.CurrentCulture = System.Globalization.CultureInfo.InvariantCulture;
                 created = new Form1();
-                created.Load += (s, e) => ready.Set();
+                // Mono raises Load before the form knows its thread, and until then Invoke runs the code on the
+                // calling thread; the message posted here is handled once the form's message loop runs.
+                created.Load += (s, e) => created.BeginInvoke((Action)ready.Set);
                 Application.Run(created);
             });
             thread.SetApartmentState(ApartmentState.STA);
