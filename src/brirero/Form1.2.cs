@@ -343,7 +343,8 @@ namespace brirero
                 float max2 = @global.uploadPuff.Max();
                 if (max2 > max1) max1 = max2;
 
-                @global.graphMaxRate = (int)max1;
+                // An idle buffer still gets a scale of 1, so no column is divided by zero.
+                @global.graphMaxRate = Math.Max((int)max1, 1);
                 lbMaxRate.Text = downUpFormat(max1);
             }
 
@@ -518,7 +519,8 @@ namespace brirero
                 float max2 = @global.uploadPuff.Max();
                 if (max2 > max1) max1 = max2;
 
-                @global.graphMaxRate = (int)max1;
+                // An idle buffer still gets a scale of 1, so no column is divided by zero.
+                @global.graphMaxRate = Math.Max((int)max1, 1);
                 lbMaxRate.Text = downUpFormat(max1);
             }
 
@@ -621,6 +623,8 @@ namespace brirero
         /// </summary>
         private void grafikaKezeles()
         {
+            // Each mode paints a new bitmap, so the one it replaces is disposed after the switch.
+            Image lastImage = this.BackgroundImage;
             try
             {
                 switch (@global.modeActual)
@@ -686,6 +690,7 @@ namespace brirero
                         classicGraph();
                         break;
                 }
+                if (lastImage != null && lastImage != this.BackgroundImage) lastImage.Dispose();
             }
             catch
             {
@@ -852,7 +857,8 @@ namespace brirero
                                         string text = downUpFormat(t);
                                         // Drawn first so the bars are painted over the counter
                                         // image.
-                                        grfDraw.DrawImage(counterDraw("", text), 0, 0);
+                                        using (Bitmap counter = counterDraw("", text))
+                                            grfDraw.DrawImage(counter, 0, 0);
                                     }
 
                                     // The fill is the percent of the full bar width, and the

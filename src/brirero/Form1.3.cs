@@ -105,6 +105,9 @@ namespace brirero
             label.Font = new Font("Segoe UI", 12, FontStyle.Bold, GraphicsUnit.Pixel);
             DialogResult dialogResult = form.ShowDialog();
             value = textBox.Text;
+            // ShowDialog only hides the form; its controls and their own fonts are released here.
+            foreach (Control control in form.Controls) control.Font.Dispose();
+            form.Dispose();
             enableIconMenu(true);
             TopMost = _topmost;
             return dialogResult;
@@ -560,8 +563,9 @@ namespace brirero
             if (global.clickThroughMode || borderMenu.Checked)
             {
                 if (global.modeActual != modeEnum.graphOnly && global.modeActual != modeEnum.classic && global.modeActual != modeEnum.classic)
-                    for (int i = 1; i <= global.borderSize; i++)
-                        e.Graphics.DrawRectangle(new Pen(global.borderColorActual, 1), i - 1, i - 1, ClientSize.Width - (2 * i) + 1, ClientSize.Height - (2 * i) + 1);
+                    using (Pen borderPen = new Pen(global.borderColorActual, 1))
+                        for (int i = 1; i <= global.borderSize; i++)
+                            e.Graphics.DrawRectangle(borderPen, i - 1, i - 1, ClientSize.Width - (2 * i) + 1, ClientSize.Height - (2 * i) + 1);
             }
         }
         #endregion
@@ -690,6 +694,8 @@ namespace brirero
             }
             #region CustomLabels
             string downUpLabelsText = "";
+            // Every branch below sets a new label font, so the one it replaces is disposed after.
+            Font lastLabelFont = chart1.ChartAreas["ChartArea1"].AxisX.LabelStyle.Font;
             if (ClientSize.Width > 300)
             {
                 String dText = lbDownLoad.Text.Replace("K", " KB/s");
@@ -723,6 +729,7 @@ namespace brirero
                 downUpLabelsText = lbDownLoad.Text + " / " + lbUpLoad.Text;
                 chart1.ChartAreas["ChartArea1"].AxisX.LabelStyle.Font = new Font("Segoe UI", 13, FontStyle.Bold, GraphicsUnit.Pixel);
             }
+            lastLabelFont.Dispose();
             chart1.ChartAreas["ChartArea1"].AxisX.CustomLabels.Clear();
             // A single custom label covers the X range from 1 to puffDarab, so the rate text is
             // centred under the whole graph.

@@ -370,23 +370,25 @@ namespace brirero
             // and does not stop startup.
             try // Run Key:
             {
-                RegistryKey oKey = Registry.CurrentUser.OpenSubKey("SOFTWARE\\Microsoft\\Windows\\CurrentVersion\\Run", true);
-                object objRet = oKey.GetValue(Application.ProductName.ToString());
-                if (objRet != null)
+                using (RegistryKey oKey = Registry.CurrentUser.OpenSubKey("SOFTWARE\\Microsoft\\Windows\\CurrentVersion\\Run", true))
                 {
-                    // The comparison is exact and case-sensitive, so the same path written with
-                    // different casing or quoting counts as a moved program.
-                    if (Application.ExecutablePath == (string)objRet)
+                    object objRet = oKey.GetValue(Application.ProductName.ToString());
+                    if (objRet != null)
                     {
-                        autostartMenu.Checked = true;
-                    }
-                    else
-                    {
-                        // If the entry points to another path, the program has been moved. The
-                        // stale entry is removed so Windows does not try to start a path that no
-                        // longer matches, and the user is told.
-                        oKey.DeleteValue(Application.ProductName.ToString(), false);
-                        MessageBox.Show(Application.ProductName.ToString() + " 已移动, 自动启动已删除\n请检查您的自动启动设置 (其它菜单)", Application.ProductName.ToString() + " 移动");
+                        // The comparison is exact and case-sensitive, so the same path written with
+                        // different casing or quoting counts as a moved program.
+                        if (Application.ExecutablePath == (string)objRet)
+                        {
+                            autostartMenu.Checked = true;
+                        }
+                        else
+                        {
+                            // If the entry points to another path, the program has been moved. The
+                            // stale entry is removed so Windows does not try to start a path that no
+                            // longer matches, and the user is told.
+                            oKey.DeleteValue(Application.ProductName.ToString(), false);
+                            MessageBox.Show(Application.ProductName.ToString() + " 已移动, 自动启动已删除\n请检查您的自动启动设置 (其它菜单)", Application.ProductName.ToString() + " 移动");
+                        }
                     }
                 }
             }

@@ -5,6 +5,8 @@ using System.Windows.Forms;
 
 namespace brirero {
     public partial class Form1 : Form {
+        // The last icon drawn by iconProgressBar; the themed icons are shared and never disposed.
+        private Icon progressBarIcon;
 
         private Bitmap counterDraw(string first, string second) {
             // A label that already carries an "M" suffix and is longer than four characters will
@@ -76,7 +78,9 @@ namespace brirero {
                         }
                         break;
                     case iconSelectEnum.progressbar:
-                        notifyIcon1.Icon = iconProgressBar();
+                        Icon lastProgressBarIcon = progressBarIcon;
+                        notifyIcon1.Icon = progressBarIcon = iconProgressBar();
+                        if (lastProgressBarIcon != null) lastProgressBarIcon.Dispose();
                         break;
                 }
             } catch {

@@ -269,12 +269,13 @@ namespace brirero {
             try {
                 // OpenSubKey returns null if the key is missing; the resulting exception is shown
                 // by the catch below.
-                RegistryKey key = Registry.CurrentUser.OpenSubKey("SOFTWARE\\Microsoft\\Windows\\CurrentVersion\\Run", true);
-                if (autostartMenu.Checked) {
-                    key.SetValue(Application.ProductName, Application.ExecutablePath);
-                } else {
-                    // With false, deleting a value that is not present does not throw.
-                    key.DeleteValue(Application.ProductName, false);
+                using (RegistryKey key = Registry.CurrentUser.OpenSubKey("SOFTWARE\\Microsoft\\Windows\\CurrentVersion\\Run", true)) {
+                    if (autostartMenu.Checked) {
+                        key.SetValue(Application.ProductName, Application.ExecutablePath);
+                    } else {
+                        // With false, deleting a value that is not present does not throw.
+                        key.DeleteValue(Application.ProductName, false);
+                    }
                 }
             } catch (Exception ex) {
                 MessageBox.Show(ex.Message, Application.ProductName + " 错误");
@@ -413,6 +414,7 @@ namespace brirero {
             axisYFormatMenu.Enabled = false;
             classicGraphGradientMenu.Enabled = false;
             directionMenu.Enabled = false;
+            speedPanelTransparentMenu.Enabled = false;
             switch (global.modeActual) {
                 case modeEnum.graphAndCounter:
                     panel2.Visible = true;
@@ -528,6 +530,7 @@ namespace brirero {
                     backPingString += e.Message + "\n";
                 }
             }
+            pingSender.Dispose();
             return backPingString;
         }
 
