@@ -15,39 +15,39 @@ namespace brirero
         /// </summary>
         private void initFromSettings()
         {
-            @global.customMaxRateMegaByte = Properties.Settings.Default.customMaxRateMegaByte;
-            @global.customMaxRateValue = Properties.Settings.Default.customMaxRateValue;
+            global.customMaxRateMegaByte = Properties.Settings.Default.customMaxRateMegaByte;
+            global.customMaxRateValue = Properties.Settings.Default.customMaxRateValue;
 
             customMaxRateMenuText();
 
-            @global.maxRateMode = (maxRateEnum)Properties.Settings.Default.maxRateMode;
+            global.maxRateMode = (maxRateEnum)Properties.Settings.Default.maxRateMode;
 
             // Deprecated mode stores its limit in kilobytes, so it is scaled to bytes here; a
             // saved 512 becomes 524288.
-            if (@global.maxRateMode == maxRateEnum.kbOrMbInDropDownList) //this is depcreciated
-                @global.graphMaxRate = Properties.Settings.Default.graphMaxRateKb * 1024;
+            if (global.maxRateMode == maxRateEnum.kbOrMbInDropDownList) //this is depcreciated
+                global.graphMaxRate = Properties.Settings.Default.graphMaxRateKb * 1024;
 
-            if (@global.maxRateMode ==  maxRateEnum.auto)
+            if (global.maxRateMode ==  maxRateEnum.auto)
                 autoMenu.Checked = true;
-            else if (@global.maxRateMode == maxRateEnum.custom)
+            else if (global.maxRateMode == maxRateEnum.custom)
                 customMaxRateActivate();
             else
             {
                 // Only these exact byte values check a menu item and set the label; any other
                 // fixed rate leaves every item unchecked and the label unchanged.
-                if (@global.graphMaxRate == 128 * 1024) { k128Menu.Checked = true; lbMaxRate.Text="128K"; }
-                if (@global.graphMaxRate == 256 * 1024) { k256Menu.Checked = true; lbMaxRate.Text="256K"; }
-                if (@global.graphMaxRate == 512 * 1024) { k512Menu.Checked = true; lbMaxRate.Text="512K"; }
-                if (@global.graphMaxRate == 2 * 512 * 1024) { m1Menu.Checked = true; lbMaxRate.Text="1M"; }
-                if (@global.graphMaxRate == 2 * 1024 * 1024) { m2Menu.Checked = true; lbMaxRate.Text="2M"; }
-                if (@global.graphMaxRate == 5 * 1024 * 1024) { m5Menu.Checked = true; lbMaxRate.Text = "5M"; }
-                if (@global.graphMaxRate == 10 * 1024 * 1024) { m10Menu.Checked = true; lbMaxRate.Text = "10M"; }
-                if (@global.graphMaxRate == 20 * 1024 * 1024) { m20Menu.Checked = true; lbMaxRate.Text = "20M"; }
-                if (@global.graphMaxRate == 50 * 1024 * 1024) { m50Menu.Checked = true; lbMaxRate.Text = "50M"; }
+                if (global.graphMaxRate == 128 * 1024) { k128Menu.Checked = true; lbMaxRate.Text="128K"; }
+                if (global.graphMaxRate == 256 * 1024) { k256Menu.Checked = true; lbMaxRate.Text="256K"; }
+                if (global.graphMaxRate == 512 * 1024) { k512Menu.Checked = true; lbMaxRate.Text="512K"; }
+                if (global.graphMaxRate == 2 * 512 * 1024) { m1Menu.Checked = true; lbMaxRate.Text="1M"; }
+                if (global.graphMaxRate == 2 * 1024 * 1024) { m2Menu.Checked = true; lbMaxRate.Text="2M"; }
+                if (global.graphMaxRate == 5 * 1024 * 1024) { m5Menu.Checked = true; lbMaxRate.Text = "5M"; }
+                if (global.graphMaxRate == 10 * 1024 * 1024) { m10Menu.Checked = true; lbMaxRate.Text = "10M"; }
+                if (global.graphMaxRate == 20 * 1024 * 1024) { m20Menu.Checked = true; lbMaxRate.Text = "20M"; }
+                if (global.graphMaxRate == 50 * 1024 * 1024) { m50Menu.Checked = true; lbMaxRate.Text = "50M"; }
             }
 
-            @global.iconSelect = (iconSelectEnum)Properties.Settings.Default.iconSelect;
-            switch (@global.iconSelect)
+            global.iconSelect = (iconSelectEnum)Properties.Settings.Default.iconSelect;
+            switch (global.iconSelect)
             {
                 case iconSelectEnum.disable: disableMenu.Checked = true; break;
                 case iconSelectEnum.download: downloadMenu.Checked = true; break;
@@ -62,7 +62,7 @@ namespace brirero
             topMenu.Checked = Properties.Settings.Default.top;
 
             this.Opacity = Properties.Settings.Default.opacity;
-            @global.opacityMemo = Opacity;
+            global.opacityMemo = Opacity;
             // Opacity is compared exactly, so only these stored values check a menu item; any
             // other value keeps its opacity but checks nothing.
             if (this.Opacity == 1) { sz100Menu.Checked = true; }
@@ -103,10 +103,10 @@ namespace brirero
 
             showHideMenu.Checked = Properties.Settings.Default.show;
 
-            @global.modeActual = (modeEnum)Properties.Settings.Default.mode;
-            @global.graphInterval = Properties.Settings.Default.graphInterval;
-            graphIntervalMenu.Text = "图形间隔: " + @global.graphInterval + " ms";
-            switch (@global.modeActual)
+            global.modeActual = (modeEnum)Properties.Settings.Default.mode;
+            global.graphInterval = Properties.Settings.Default.graphInterval;
+            graphIntervalMenu.Text = "图形间隔: " + global.graphInterval + " ms";
+            switch (global.modeActual)
             {
                 case modeEnum.graphAndCounter: graphAndCounterMenu.Checked = true; break;
                 case modeEnum.graphOnly: graphMenu.Checked = true; break;
@@ -131,22 +131,22 @@ namespace brirero
 
             // The mode's integer value is used directly as an index into modeList, so the enum
             // order and the list order must match.
-            int d = (int)@global.modeActual;
+            int d = (int)global.modeActual;
 
             // The mode entry sets both the border style and the window size, replacing the saved
             // size.
-            modeStruct den = @global.modeList[d];
+            modeStruct den = global.modeList[d];
             this.FormBorderStyle = den.borderStyle;
             this.Size = new Size(den.sizeX, den.sizeY);
             modeFunktion();
-            @global.customPing = Properties.Settings.Default.customPing;
+            global.customPing = Properties.Settings.Default.customPing;
 
             tooltipMenu.Checked = Properties.Settings.Default.toolTip;
 
             speedPanelTransparentMenu.Checked = Properties.Settings.Default.speedPanelTransparent;
 
-            @global.graphAverageLevel = Properties.Settings.Default.graphAverageLevel;
-            graphAverageMenu.Text = "图形平均级别: " + @global.graphAverageLevel;
+            global.graphAverageLevel = Properties.Settings.Default.graphAverageLevel;
+            graphAverageMenu.Text = "图形平均级别: " + global.graphAverageLevel;
             graphAverageInit();
 
             borderMenu.Checked = Properties.Settings.Default.formBorder;
@@ -158,22 +158,22 @@ namespace brirero
         {
             // With a single adapter the menu is disabled and no name is saved. -1 means all
             // adapters and is stored under the "all" label.
-            if (@global.nic.Count > 1)
+            if (global.nic.Count > 1)
             {
-                if (@global.selectedNic == -1)
+                if (global.selectedNic == -1)
                     Properties.Settings.Default.nicName = "所有";
                 else
-                    Properties.Settings.Default.nicName = @global.nic[@global.selectedNic];
+                    Properties.Settings.Default.nicName = global.nic[global.selectedNic];
             }
 
-            Properties.Settings.Default.iconSelect = (int)@global.iconSelect;
-            Properties.Settings.Default.maxRateMode = (int)@global.maxRateMode;
+            Properties.Settings.Default.iconSelect = (int)global.iconSelect;
+            Properties.Settings.Default.maxRateMode = (int)global.maxRateMode;
 
             // Deprecated mode keeps its limit in kilobytes; 524288 bytes is saved as 512.
-            if (@global.maxRateMode == maxRateEnum.kbOrMbInDropDownList) //this is depcreciated
-                Properties.Settings.Default.graphMaxRateKb = @global.graphMaxRate / 1024;
-            Properties.Settings.Default.customMaxRateMegaByte = @global.customMaxRateMegaByte;
-            Properties.Settings.Default.customMaxRateValue = @global.customMaxRateValue;
+            if (global.maxRateMode == maxRateEnum.kbOrMbInDropDownList) //this is depcreciated
+                Properties.Settings.Default.graphMaxRateKb = global.graphMaxRate / 1024;
+            Properties.Settings.Default.customMaxRateMegaByte = global.customMaxRateMegaByte;
+            Properties.Settings.Default.customMaxRateValue = global.customMaxRateValue;
 
             Properties.Settings.Default.top = this.TopMost;
             Properties.Settings.Default.opacity = this.Opacity;
@@ -192,15 +192,15 @@ namespace brirero
             }
 
             Properties.Settings.Default.show = showHideMenu.Checked;
-            Properties.Settings.Default.mode = (int)@global.modeActual;
+            Properties.Settings.Default.mode = (int)global.modeActual;
 
-            Properties.Settings.Default.customPing = @global.customPing;
+            Properties.Settings.Default.customPing = global.customPing;
             Properties.Settings.Default.toolTip = tooltipMenu.Checked;
-            Properties.Settings.Default.graphInterval = @global.graphInterval;
+            Properties.Settings.Default.graphInterval = global.graphInterval;
 
             Properties.Settings.Default.speedPanelTransparent = speedPanelTransparentMenu.Checked;
 
-            Properties.Settings.Default.graphAverageLevel = @global.graphAverageLevel;
+            Properties.Settings.Default.graphAverageLevel = global.graphAverageLevel;
 
             Properties.Settings.Default.formBorder = borderMenu.Checked;
             Properties.Settings.Default.clickThrough = clickThroughMenu.Checked;
@@ -217,22 +217,22 @@ namespace brirero
         /// </summary>
         private void setBlackTheme()
         {
-            this.ForeColor = @global.formForeColorBlack;
-            this.BackColor = @global.formBackColorBlack;
+            this.ForeColor = global.formForeColorBlack;
+            this.BackColor = global.formBackColorBlack;
 
-            @global.formForeColorActual = this.ForeColor;
-            @global.formBackColorActual = this.BackColor;
-            @global.downLoadColorActual = @global.downloadBlack;
-            @global.upLoadColorActual = @global.uploadBlack;
-            @global.upAndDownColorActual = @global.upAndDownBlack;
-            @global.counterDrawColorActual = @global.counterDrawColorBlack;
-            @global.borderColorActual = @global.borderColorBlack;
-            @global.gridColorActual = @global.gridColorBlack;
-            @global.gradientColorActual = @global.gradientColorBlack;
+            global.formForeColorActual = this.ForeColor;
+            global.formBackColorActual = this.BackColor;
+            global.downLoadColorActual = global.downloadBlack;
+            global.upLoadColorActual = global.uploadBlack;
+            global.upAndDownColorActual = global.upAndDownBlack;
+            global.counterDrawColorActual = global.counterDrawColorBlack;
+            global.borderColorActual = global.borderColorBlack;
+            global.gridColorActual = global.gridColorBlack;
+            global.gradientColorActual = global.gradientColorBlack;
             themeMenu.Text = "面板白色主题";
 
             // Tells the history window to redraw with the new colours.
-            formPastGraph.@global.graphRefresh = true;
+            formPastGraph.global.graphRefresh = true;
         }
 
         /// <summary>
@@ -240,21 +240,21 @@ namespace brirero
         /// </summary>
         private void setWhiteTheme()
         {
-            this.ForeColor = @global.formForeColorWhite;
-            this.BackColor = @global.formBackColorWhite;
+            this.ForeColor = global.formForeColorWhite;
+            this.BackColor = global.formBackColorWhite;
 
-            @global.formForeColorActual = this.ForeColor;
-            @global.formBackColorActual = this.BackColor;
-            @global.downLoadColorActual = @global.downloadWhite;
-            @global.upLoadColorActual = @global.uploadWhite;
-            @global.upAndDownColorActual = @global.upAndDownWhite;
-            @global.counterDrawColorActual = @global.counterDrawColorWhite;
-            @global.borderColorActual = @global.borderColorWhite;
-            @global.gridColorActual = @global.gridColorWhite;
-            @global.gradientColorActual = @global.gradientColorWhite;
+            global.formForeColorActual = this.ForeColor;
+            global.formBackColorActual = this.BackColor;
+            global.downLoadColorActual = global.downloadWhite;
+            global.upLoadColorActual = global.uploadWhite;
+            global.upAndDownColorActual = global.upAndDownWhite;
+            global.counterDrawColorActual = global.counterDrawColorWhite;
+            global.borderColorActual = global.borderColorWhite;
+            global.gridColorActual = global.gridColorWhite;
+            global.gradientColorActual = global.gradientColorWhite;
             themeMenu.Text = "面板黑色主题";
 
-            formPastGraph.@global.graphRefresh = true;
+            formPastGraph.global.graphRefresh = true;
         }
                  
         /// <summary>
@@ -264,18 +264,18 @@ namespace brirero
         public void selectNic(string name)
         {
             int g = -1;
-            for (int f = 0; f < @global.nic.Count; f++)
+            for (int f = 0; f < global.nic.Count; f++)
             {
-                if (@global.nic[f] == name) g = f;
+                if (global.nic[f] == name) g = f;
             }
 
-            @global.selectedNic = g;
-            if (@global.selectedNic != -1)
+            global.selectedNic = g;
+            if (global.selectedNic != -1)
             {
                 // Only items are checked here; the click handler clears the old checks first.
                 foreach (ToolStripMenuItem item in selectAdapterMenu.DropDownItems)
                 {
-                    if (item.Text == (@global.nic[@global.selectedNic]))
+                    if (item.Text == (global.nic[global.selectedNic]))
                         item.Checked = true;
                 }
             }
@@ -307,14 +307,14 @@ namespace brirero
         /// </summary>
         private void addNicToMenu()
         {
-            if (@global.nic.Count == 1)
+            if (global.nic.Count == 1)
             {
                 selectAdapterMenu.Enabled = false;
-                @global.selectedNic = -1;
+                global.selectedNic = -1;
                 return;
             }                
 
-            foreach (String item in @global.nic)
+            foreach (String item in global.nic)
             {
                 selectAdapterMenu.DropDownItems.Add(item);
             }
@@ -337,14 +337,14 @@ namespace brirero
 
             // In auto mode the largest sample in either buffer becomes the scale, so the tallest
             // column fills the full height.
-            if (@global.maxRateMode == maxRateEnum.auto)
+            if (global.maxRateMode == maxRateEnum.auto)
             {
-                float max1 = @global.downloadPuff.Max();
-                float max2 = @global.uploadPuff.Max();
+                float max1 = global.downloadPuff.Max();
+                float max2 = global.uploadPuff.Max();
                 if (max2 > max1) max1 = max2;
 
                 // An idle buffer still gets a scale of 1, so no column is divided by zero.
-                @global.graphMaxRate = Math.Max((int)max1, 1);
+                global.graphMaxRate = Math.Max((int)max1, 1);
                 lbMaxRate.Text = downUpFormat(max1);
             }
 
@@ -352,23 +352,23 @@ namespace brirero
             // Graph height is capped at 100 pixels; the bitmap is stretched as the form
             // background.
             if (ClientSize.Height > 100) height = 100;
-            using (Bitmap bmp = new Bitmap(@global.puffDarab, height))
+            using (Bitmap bmp = new Bitmap(global.puffDarab, height))
             {
                 using (Graphics grs = Graphics.FromImage(bmp))
                 {
-                    using (Pen penBothDraw = new Pen(@global.upAndDownColorActual))
+                    using (Pen penBothDraw = new Pen(global.upAndDownColorActual))
                     {
-                        using (Pen penDownLoadDraw = new Pen(@global.downLoadColorActual))
+                        using (Pen penDownLoadDraw = new Pen(global.downLoadColorActual))
                         {
-                            using (Pen penUpLoadDraw = new Pen(@global.upLoadColorActual))
+                            using (Pen penUpLoadDraw = new Pen(global.upLoadColorActual))
                             {
-                                for (int i = 0; i < @global.puffDarab; i++)
+                                for (int i = 0; i < global.puffDarab; i++)
                                 {
                                     // Column height is the rate's share of the maximum times the
                                     // height. With a limit of 1048576 and a download of 524288 at
                                     // height 100, the column is 50 pixels tall.
-                                    downwidth = (@global.downloadPuff[i] / @global.graphMaxRate) * height;
-                                    upwidth = (@global.uploadPuff[i] / @global.graphMaxRate) * height;
+                                    downwidth = (global.downloadPuff[i] / global.graphMaxRate) * height;
+                                    upwidth = (global.uploadPuff[i] / global.graphMaxRate) * height;
 
                                     // Clamped to 0..height so rates over the limit stay inside the
                                     // bitmap.
@@ -427,11 +427,11 @@ namespace brirero
                         !instancename[i].Contains("isatap") &&
                         !instancename[i].Contains("ISATAP"))
                     {
-                        @global.nic.Add(instancename[i]);
+                        global.nic.Add(instancename[i]);
                     }
                 }
 
-                if (@global.nic.Count == 0)
+                if (global.nic.Count == 0)
                 {
                     MessageBox.Show("无法检测网络适配器", Application.ProductName + " - 退出");
                     Application.Exit();
@@ -439,10 +439,10 @@ namespace brirero
 
                 // The counter lists are filled in the same order as nic, so index i refers to the
                 // same adapter in all three lists.
-                for (int i = 0; i < @global.nic.Count(); i++)
+                for (int i = 0; i < global.nic.Count(); i++)
                 {
-                    @global.netCounterDownload.Add(new PerformanceCounter("Network Interface", "Bytes Received/sec", @global.nic[i]));
-                    @global.netCounterUpload.Add(new PerformanceCounter("Network Interface", "Bytes Sent/sec", @global.nic[i]));
+                    global.netCounterDownload.Add(new PerformanceCounter("Network Interface", "Bytes Received/sec", global.nic[i]));
+                    global.netCounterUpload.Add(new PerformanceCounter("Network Interface", "Bytes Sent/sec", global.nic[i]));
                 }
             }
             // errors like:
@@ -483,18 +483,18 @@ namespace brirero
         {
             if (e.Button == System.Windows.Forms.MouseButtons.Left)
             {
-                if (!@global.m_firstClick)
+                if (!global.m_firstClick)
                 {
-                    @global.moveVolt = true;
-                    @global.m_firstClick = true;
-                    @global.m_firstClickLoc = new Point(e.X, e.Y);
+                    global.moveVolt = true;
+                    global.m_firstClick = true;
+                    global.m_firstClickLoc = new Point(e.X, e.Y);
                 }
                 // e.X and e.Y are relative to the form, which moves with the cursor, so the grab
                 // point stays under the pointer.
-                this.Location = new Point(this.Location.X + (e.X - @global.m_firstClickLoc.X), this.Location.Y + (e.Y - @global.m_firstClickLoc.Y));
+                this.Location = new Point(this.Location.X + (e.X - global.m_firstClickLoc.X), this.Location.Y + (e.Y - global.m_firstClickLoc.Y));
             }
             else
-                @global.m_firstClick = false;
+                global.m_firstClick = false;
         }
 
         private void exitMenu_Click(object sender, EventArgs e)
@@ -513,19 +513,19 @@ namespace brirero
 
             // Auto mode recomputes the limit here as well, so bar modes scale the same way as the
             // graph.
-            if (@global.maxRateMode == maxRateEnum.auto) 
+            if (global.maxRateMode == maxRateEnum.auto) 
             {
-                float max1 = @global.downloadPuff.Max();
-                float max2 = @global.uploadPuff.Max();
+                float max1 = global.downloadPuff.Max();
+                float max2 = global.uploadPuff.Max();
                 if (max2 > max1) max1 = max2;
 
                 // An idle buffer still gets a scale of 1, so no column is divided by zero.
-                @global.graphMaxRate = Math.Max((int)max1, 1);
+                global.graphMaxRate = Math.Max((int)max1, 1);
                 lbMaxRate.Text = downUpFormat(max1);
             }
 
-            if (upOrDown) down = (int)((@global.downloadPuff[0] / @global.graphMaxRate) * 100);
-            else down = (int)((@global.uploadPuff[0] / @global.graphMaxRate) * 100);
+            if (upOrDown) down = (int)((global.downloadPuff[0] / global.graphMaxRate) * 100);
+            else down = (int)((global.uploadPuff[0] / global.graphMaxRate) * 100);
             // Rates above the limit give values over 100; the clamp keeps the bars inside the
             // form.
             if (down > 100) down = 100;
@@ -547,11 +547,11 @@ namespace brirero
             {
                 using (Graphics grf = Graphics.FromImage(bg))
                 {
-                    using (SolidBrush brushDownLoad = new SolidBrush(@global.downLoadColorActual))
+                    using (SolidBrush brushDownLoad = new SolidBrush(global.downLoadColorActual))
                     {
-                        using (SolidBrush brushBoth = new SolidBrush(@global.upAndDownColorActual))
+                        using (SolidBrush brushBoth = new SolidBrush(global.upAndDownColorActual))
                         {
-                            using (SolidBrush brushUpLoad = new SolidBrush(@global.upLoadColorActual))
+                            using (SolidBrush brushUpLoad = new SolidBrush(global.upLoadColorActual))
                             {
                                 int ypos;
                                 if (down > up)
@@ -592,11 +592,11 @@ namespace brirero
             {
                 using (Graphics grf = Graphics.FromImage(bg))
                 {
-                    using (SolidBrush brushDownLoad = new SolidBrush(@global.downLoadColorActual))
+                    using (SolidBrush brushDownLoad = new SolidBrush(global.downLoadColorActual))
                     {
-                        using (SolidBrush brushBoth = new SolidBrush(@global.upAndDownColorActual))
+                        using (SolidBrush brushBoth = new SolidBrush(global.upAndDownColorActual))
                         {
-                            using (SolidBrush brushUpLoad = new SolidBrush(@global.upLoadColorActual))
+                            using (SolidBrush brushUpLoad = new SolidBrush(global.upLoadColorActual))
                             {
                                 if (down > up)
                                 {
@@ -627,7 +627,7 @@ namespace brirero
             Image lastImage = this.BackgroundImage;
             try
             {
-                switch (@global.modeActual)
+                switch (global.modeActual)
                 {
                     case modeEnum.graphAndCounter:
                         this.BackgroundImage = graphDraw();
@@ -708,39 +708,39 @@ namespace brirero
 
             // pastTime moves forward by exactly 60 seconds rather than jumping to now. After a
             // stall, each following tick adds one more minute until the history catches up.
-            if ((DateTime.Now - @global.pastTime).TotalSeconds > 60)
+            if ((DateTime.Now - global.pastTime).TotalSeconds > 60)
             {
-                formPastGraph.@global.graphRefresh = true;
+                formPastGraph.global.graphRefresh = true;
 
-                @global.pastTime += new TimeSpan(0, 0, 60);
+                global.pastTime += new TimeSpan(0, 0, 60);
 
                 // Newest values go in at index 0 and the oldest is removed, so the minute list
                 // keeps its length; it must already hold 61 entries before the removal.
-                @global.pastDownload.Insert(0, @global.pastDownloadPuff.Average());
-                @global.pastUpload.Insert(0, @global.pastUploadPuff.Average());
-                @global.pastDownload.RemoveAt(60);
-                @global.pastUpload.RemoveAt(60);
-                @global.pastDownloadPuff.Clear();
-                @global.pastUploadPuff.Clear();
+                global.pastDownload.Insert(0, global.pastDownloadPuff.Average());
+                global.pastUpload.Insert(0, global.pastUploadPuff.Average());
+                global.pastDownload.RemoveAt(60);
+                global.pastUpload.RemoveAt(60);
+                global.pastDownloadPuff.Clear();
+                global.pastUploadPuff.Clear();
 
                 // Every 60 minute entries add one hour entry, and the hour list keeps 24 entries
                 // the same way.
-                @global.pastDataCounter++;
-                if (@global.pastDataCounter == 60)
+                global.pastDataCounter++;
+                if (global.pastDataCounter == 60)
                 {
-                    @global.pastDataCounter = 0;
-                    @global.pastDayDownload.Insert(0, @global.pastDownload.Average());
-                    @global.pastDayUpload.Insert(0, @global.pastUpload.Average());
-                    @global.pastDayDownload.RemoveAt(24);
-                    @global.pastDayUpload.RemoveAt(24);
+                    global.pastDataCounter = 0;
+                    global.pastDayDownload.Insert(0, global.pastDownload.Average());
+                    global.pastDayUpload.Insert(0, global.pastUpload.Average());
+                    global.pastDayDownload.RemoveAt(24);
+                    global.pastDayUpload.RemoveAt(24);
                 }
             }
 
             // In click-through mode the background is not redrawn.
-            if (!@global.clickThroughMode)
+            if (!global.clickThroughMode)
                 grafikaKezeles();
 
-            if (!@global.delayMode)
+            if (!global.delayMode)
             {
                 ikonKezeles();
                 labelDownUp();
@@ -750,7 +750,7 @@ namespace brirero
                 // than it can be read.
                 if(this.timerMain.Interval  <500)
                 {
-                    @global.delayMode = true;
+                    global.delayMode = true;
                     timerDelay.Start();
                 }
             }
@@ -778,7 +778,7 @@ namespace brirero
                     string text = notifyIcon1.Text;
 
                     String maxRate = lbMaxRate.Text;
-                    if (@global.displayMaxRate)
+                    if (global.displayMaxRate)
                     {                        
                         maxRate = maxRate.Replace("K", " KB/s");
                         maxRate = maxRate.Replace("M", " MB/s");
@@ -804,7 +804,7 @@ namespace brirero
         /// </summary>
         private Bitmap totalDraw()
         {
-            return counterDraw(downUpFormat(@global.downloadPuff[0] + @global.uploadPuff[0]), "");
+            return counterDraw(downUpFormat(global.downloadPuff[0] + global.uploadPuff[0]), "");
         }
 
         /// <summary>
@@ -843,17 +843,17 @@ namespace brirero
 
                 using (Graphics grfDraw = Graphics.FromImage(bg))
                 {
-                    using (SolidBrush brushDownLoad = new SolidBrush(@global.downLoadColorActual))
+                    using (SolidBrush brushDownLoad = new SolidBrush(global.downLoadColorActual))
                     {
-                        using (SolidBrush brushUpLoad = new SolidBrush(@global.upLoadColorActual))
+                        using (SolidBrush brushUpLoad = new SolidBrush(global.upLoadColorActual))
                         {
-                            using (Pen penDownLoad = new Pen(@global.downLoadColorActual, 2))
+                            using (Pen penDownLoad = new Pen(global.downLoadColorActual, 2))
                             {
-                                using (Pen penUpLoad = new Pen(@global.upLoadColorActual, 2))
+                                using (Pen penUpLoad = new Pen(global.upLoadColorActual, 2))
                                 {
                                     if (total)
                                     {
-                                        float t = @global.downloadPuff[0] + @global.uploadPuff[0];
+                                        float t = global.downloadPuff[0] + global.uploadPuff[0];
                                         string text = downUpFormat(t);
                                         // Drawn first so the bars are painted over the counter
                                         // image.
