@@ -1450,7 +1450,7 @@ namespace brirero
             this.panel2.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.chart1)).EndInit();
             this.ResumeLayout(false);
-            ldr.b.load_resources(this);
+            this.Icon = global::brirero.Properties.Resources.icon;
 		}
 
         #endregion
