@@ -18,18 +18,18 @@ namespace brirero
                     int modeIndex;
                     if ((global.modeActual == modeEnum.minimalGraph) && (miniGraphPercent != global.miniGraphPercent))
                     {
-                        modeIndex = 17;
+                        modeIndex = (int)modeEnum.minimalGraph;
                         this.Size = new System.Drawing.Size(global.modeList[modeIndex].sizeX, global.modeList[modeIndex].sizeY);
                         newFormSize();
                     }
                     else if ((global.modeActual == modeEnum.minimalVertical) && (miniVerticalPercent != global.miniVerticalPercent))
                     {
-                        modeIndex = 15;
+                        modeIndex = (int)modeEnum.minimalVertical;
                         this.Size = new System.Drawing.Size(global.modeList[modeIndex].sizeX, global.modeList[modeIndex].sizeY);
                     }
                     else if ((global.modeActual == modeEnum.minimalHorizontal) && (miniHorizontalPercent != global.miniHorizontalPercent))
                     {
-                        modeIndex = 16;
+                        modeIndex = (int)modeEnum.minimalHorizontal;
                         this.Size = new System.Drawing.Size(global.modeList[modeIndex].sizeX, global.modeList[modeIndex].sizeY);
                     }
                 }

@@ -25,15 +25,15 @@ namespace brirero {
 
         /// <summary>
         /// Writes the percents back and recomputes the three mini mode entries with the formulas
-        /// of Form1_Load: 15 vertical, 16 horizontal, 17 mini graph.
+        /// of Form1_Load.
         /// </summary>
         private void btnOk_Click(object sender, EventArgs e) {
             Form1.global.miniGraphPercent = (int)nudMiniGraph.Value;
             Form1.global.miniVerticalPercent = (int)nudMiniVertical.Value;
             Form1.global.miniHorizontalPercent = (int)nudMiniHorizontal.Value;
-            setMode(15, 16 * Form1.global.miniVerticalPercent / 100, 80 * Form1.global.miniVerticalPercent / 100);
-            setMode(16, 80 * Form1.global.miniHorizontalPercent / 100, 16 * Form1.global.miniHorizontalPercent / 100);
-            setMode(17, 80 * Form1.global.miniGraphPercent / 100, 40 * Form1.global.miniGraphPercent / 100);
+            setMode((int)Form1.modeEnum.minimalVertical, Form1.global.miniBarShort * Form1.global.miniVerticalPercent / 100, Form1.global.miniBarLong * Form1.global.miniVerticalPercent / 100);
+            setMode((int)Form1.modeEnum.minimalHorizontal, Form1.global.miniBarLong * Form1.global.miniHorizontalPercent / 100, Form1.global.miniBarShort * Form1.global.miniHorizontalPercent / 100);
+            setMode((int)Form1.modeEnum.minimalGraph, Form1.global.miniGraphWidth * Form1.global.miniGraphPercent / 100, Form1.global.miniGraphHeight * Form1.global.miniGraphPercent / 100);
             this.DialogResult = DialogResult.OK;
         }
 

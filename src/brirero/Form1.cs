@@ -312,18 +312,18 @@ namespace brirero
             // dividing keeps integer precision. For example, at 150 percent, 16*150/100 = 24 and
             // 80*150/100 = 120. At 50 percent the results are 8 and 40. A percent of zero gives a
             // zero-sized mode.
-            modeStruct.sizeX = 16 * global.miniVerticalPercent / 100;
-            modeStruct.sizeY = 80 * global.miniVerticalPercent / 100;
+            modeStruct.sizeX = global.miniBarShort * global.miniVerticalPercent / 100;
+            modeStruct.sizeY = global.miniBarLong * global.miniVerticalPercent / 100;
             modeStruct.borderStyle = FormBorderStyle.None;
             global.modeList.Add(modeStruct); // TEXT Inline *************
 
-            modeStruct.sizeX = 80 * global.miniHorizontalPercent / 100;
-            modeStruct.sizeY = 16 * global.miniHorizontalPercent / 100;
+            modeStruct.sizeX = global.miniBarLong * global.miniHorizontalPercent / 100;
+            modeStruct.sizeY = global.miniBarShort * global.miniHorizontalPercent / 100;
             modeStruct.borderStyle = FormBorderStyle.None;
             global.modeList.Add(modeStruct); // TEXT Beside *************
 
-            modeStruct.sizeX = 80 * global.miniGraphPercent / 100;
-            modeStruct.sizeY = 40 * global.miniGraphPercent / 100;
+            modeStruct.sizeX = global.miniGraphWidth * global.miniGraphPercent / 100;
+            modeStruct.sizeY = global.miniGraphHeight * global.miniGraphPercent / 100;
             modeStruct.borderStyle = FormBorderStyle.None;
             global.modeList.Add(modeStruct); // Mini GRAPH *************
 

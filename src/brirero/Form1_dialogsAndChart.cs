@@ -161,14 +161,14 @@ namespace brirero
                         }
                         networkInformation += "MAC 地址: " + macHex + "\n";
                         long number = nic.GetIPv4Statistics().BytesReceived;
-                        networkInformation += "接收字节: " + number.ToString("#,##0");
+                        networkInformation += "接收字节: " + number.ToString(global.byteUsageFormat);
                         // Integer division in decimal megabytes, for example 2,500,000 bytes shows
                         // as 2 M.
-                        networkInformation += "   (" + (number / (1000 * 1000)).ToString("#,##0") + " M)\n";
+                        networkInformation += "   (" + (number / (1000 * 1000)).ToString(global.byteUsageFormat) + " M)\n";
 
                         number = nic.GetIPv4Statistics().BytesSent;
-                        networkInformation += "发送字节: " + number.ToString("#,##0");
-                        networkInformation += "   (" + (number / (1000 * 1000)).ToString("#,##0") + " M)\n";
+                        networkInformation += "发送字节: " + number.ToString(global.byteUsageFormat);
+                        networkInformation += "   (" + (number / (1000 * 1000)).ToString(global.byteUsageFormat) + " M)\n";
                         networkInformation += "\n";
                     }
                 }
@@ -480,7 +480,7 @@ namespace brirero
         {
             List<float> d = new List<float>();
             List<float> u = new List<float>();
-            for (int i = 0; i < 300; i++)
+            for (int i = 0; i < global.puffDarabMax; i++)
             {
                 d.Add(0);
                 u.Add(0);
@@ -523,13 +523,13 @@ namespace brirero
         {
             if ((global.modeActual == modeEnum.classic) || (global.modeActual == modeEnum.graphOnly) || (global.modeActual == modeEnum.minimalGraph))
             {
-                if (ClientSize.Width < 300)
+                if (ClientSize.Width < global.puffDarabMax)
                 {
                     global.puffDarab = ClientSize.Width;
                 }
                 else
                 {
-                    global.puffDarab = 300;
+                    global.puffDarab = global.puffDarabMax;
                 }
             }
             else

@@ -406,7 +406,7 @@ namespace brirero {
             graphMainMenu.Enabled = false;
             // Modes without a graph refresh every 500 ms, while graph modes use the configured
             // graph interval.
-            timerMain.Interval = 500;
+            timerMain.Interval = global.timerMainDefaultInterval;
             borderMenu.Enabled = true;
             chart1.Visible = false;
             chart1.Enabled = false;
@@ -566,11 +566,11 @@ namespace brirero {
             }
             // The same text is also kept in networkUsageBytes for use outside the menu.
             global.networkUsageBytes = "";
-            usageDownloadMenu.Text = "下载: " + downLoaded.ToString("#,##0");
+            usageDownloadMenu.Text = "下载: " + downLoaded.ToString(global.byteUsageFormat);
             global.networkUsageBytes += usageDownloadMenu.Text + "\n";
-            usageUploadMenu.Text = "上传: " + upLoaded.ToString("#,##0");
+            usageUploadMenu.Text = "上传: " + upLoaded.ToString(global.byteUsageFormat);
             global.networkUsageBytes += usageUploadMenu.Text + "\n";
-            usageTotalMenu.Text = "总计: " + (downLoaded + upLoaded).ToString("#,##0");
+            usageTotalMenu.Text = "总计: " + (downLoaded + upLoaded).ToString(global.byteUsageFormat);
             global.networkUsageBytes += usageTotalMenu.Text + "\n";
         }
     }

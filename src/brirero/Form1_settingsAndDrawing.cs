@@ -748,7 +748,7 @@ namespace brirero
                 // With intervals under 500 ms, the icon and labels are updated once and then
                 // paused until timerDelay clears delayMode, so the text does not change faster
                 // than it can be read.
-                if(this.timerMain.Interval  <500)
+                if(this.timerMain.Interval  <global.timerMainDefaultInterval)
                 {
                     global.delayMode = true;
                     timerDelay.Start();
