@@ -91,7 +91,7 @@ namespace brirero
             {
                 // This float division is rounded by "#,##0", while textboxInit truncates. For
                 // example, 1500600 shows here as 1,501 KB/s but goes into the box as 1500.
-                text = text + "\nicon " + (i + 1).ToString() + ":   " + ((float)Form1.global.activeTrayIconValue[i] / 1000f).ToString("#,##0") + " KB/s";
+                text = text + "\nicon " + (i + 1).ToString() + ":   " + (Form1.global.activeTrayIconValue[i] / 1000f).ToString("#,##0") + " KB/s";
             }
             this.lbActual.Text = text;
             this.textboxInit();
@@ -133,23 +133,23 @@ namespace brirero
 
         private void btnFormTrayIconOk_Click(object sender, EventArgs e)
         {
-            bool flag = true;
+            bool rising = true;
             // Thresholds must rise strictly from icon 1 to icon 9. Any tie or drop rejects the
             // whole set and leaves the active values untouched.
-            for (int i = 1; i < formTrayIconValue.global.iconValues.Count<int>(); i++)
+            for (int i = 1; i < formTrayIconValue.global.iconValues.Length; i++)
             {
                 if (formTrayIconValue.global.iconValues[i - 1] >= formTrayIconValue.global.iconValues[i])
                 {
-                    flag = false;
+                    rising = false;
                 }
             }
-            if (flag)
+            if (rising)
             {
-                for (int j = 0; j < formTrayIconValue.global.iconValues.Count<int>(); j++)
+                for (int j = 0; j < formTrayIconValue.global.iconValues.Length; j++)
                 {
                     // Converts back to the stored scale: KB/s × 1000. The maximum, 999999 × 1000 =
                     // 999999000, still fits in an int.
-                    Form1.global.activeTrayIconValue[j] = (float)(formTrayIconValue.global.iconValues[j] * 1000);
+                    Form1.global.activeTrayIconValue[j] = formTrayIconValue.global.iconValues[j] * 1000;
                 }
                 base.DialogResult = DialogResult.OK;
                 return;
@@ -170,8 +170,7 @@ namespace brirero
                 textBox.Text = "";
                 textBox.Text = num.ToString();
                 e.Cancel = false;
-                string name = textBox.Name;
-                switch (name)
+                switch (textBox.Name)
                 {
                     case "textBox1":
                         formTrayIconValue.global.iconValues[0] = num;

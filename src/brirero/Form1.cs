@@ -351,8 +351,8 @@ namespace brirero
             toolTip1.SetToolTip(this.lbMaxRate, "最大速率\nKbyte/s or Mbyte/s");
             toolTip1.SetToolTip(this.lbDownLoad, "下载速度\nKbyte/s or Mbyte/s");
             toolTip1.SetToolTip(this.lbUpLoad, "上传速度\nKbyte/s or Mbyte/s");
-            appNameMenu.Text = Application.ProductName.ToString();
-            appVersionMenu.Text = "版本: " + Application.ProductVersion.ToString();
+            appNameMenu.Text = Application.ProductName;
+            appVersionMenu.Text = "版本: " + Application.ProductVersion;
             // Regular settings are applied first and premium settings second, so the premium
             // values win wherever both touch the same state.
             initFromSettings();
@@ -372,7 +372,7 @@ namespace brirero
             {
                 using (RegistryKey oKey = Registry.CurrentUser.OpenSubKey("SOFTWARE\\Microsoft\\Windows\\CurrentVersion\\Run", true))
                 {
-                    object objRet = oKey.GetValue(Application.ProductName.ToString());
+                    object objRet = oKey.GetValue(Application.ProductName);
                     if (objRet != null)
                     {
                         // The comparison is exact and case-sensitive, so the same path written with
@@ -386,15 +386,15 @@ namespace brirero
                             // If the entry points to another path, the program has been moved. The
                             // stale entry is removed so Windows does not try to start a path that no
                             // longer matches, and the user is told.
-                            oKey.DeleteValue(Application.ProductName.ToString(), false);
-                            MessageBox.Show(Application.ProductName.ToString() + " 已移动, 自动启动已删除\n请检查您的自动启动设置 (其它菜单)", Application.ProductName.ToString() + " 移动");
+                            oKey.DeleteValue(Application.ProductName, false);
+                            MessageBox.Show(Application.ProductName + " 已移动, 自动启动已删除\n请检查您的自动启动设置 (其它菜单)", Application.ProductName + " 移动");
                         }
                     }
                 }
             }
             catch (Exception ex)
             {
-                MessageBox.Show(ex.Message, Application.ProductName.ToString() + " 错误");
+                MessageBox.Show(ex.Message, Application.ProductName + " 错误");
             }
 
             initNetCounter();

@@ -802,12 +802,12 @@ namespace brirero
             chart1.Series["下载"].Points.Clear();
             chart1.Series["上传"].Points.Clear();
             chart1.Series["UpAndDown"].Points.Clear();
-            System.Windows.Forms.DataVisualization.Charting.SeriesChartType seriesChartType;
+            SeriesChartType seriesChartType;
 
             // Area is the default chart type. Only the lines style changes it to FastLine, and
             // that style also scales the line width with the window width: Width / 100 + 1, capped
             // at 5, so a 250 px window gives 3.
-            seriesChartType = System.Windows.Forms.DataVisualization.Charting.SeriesChartType.Area;
+            seriesChartType = SeriesChartType.Area;
 
             chart1.Series["下载"].BorderWidth = 1;
             chart1.Series["上传"].BorderWidth = 1;
@@ -830,7 +830,7 @@ namespace brirero
                     totalGraph();
                     break;
                 case classicGraphTypeEnum.lines:
-                    seriesChartType = System.Windows.Forms.DataVisualization.Charting.SeriesChartType.FastLine;
+                    seriesChartType = SeriesChartType.FastLine;
                     int borderWidth = Width / 100 + 1;
                     if (borderWidth > 5)
                     {

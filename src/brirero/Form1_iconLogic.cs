@@ -48,26 +48,21 @@ namespace brirero {
                         notifyIcon1.Icon = global.blueIcon[0];
                         break;
                     case iconSelectEnum.download:
-                        int bikon = ikonNumber(downSpeed);
-                        notifyIcon1.Icon = global.blueIcon[bikon];
+                        notifyIcon1.Icon = global.blueIcon[ikonNumber(downSpeed)];
                         break;
                     case iconSelectEnum.upload:
-                        int rikon = ikonNumber(upSpeed);
-                        notifyIcon1.Icon = global.redIcon[rikon];
+                        notifyIcon1.Icon = global.redIcon[ikonNumber(upSpeed)];
                         break;
                     case iconSelectEnum.total:
-                        int gikon = ikonNumber(downSpeed + upSpeed);
-                        notifyIcon1.Icon = global.greenIcon[gikon];
+                        notifyIcon1.Icon = global.greenIcon[ikonNumber(downSpeed + upSpeed)];
                         break;
                     // Auto mode shows download in blue only when download is strictly higher, so a
                     // tie shows the red upload icon.
                     case iconSelectEnum.auto:
                         if (downSpeed > upSpeed) {
-                            bikon = ikonNumber(downSpeed);
-                            notifyIcon1.Icon = global.blueIcon[bikon];
+                            notifyIcon1.Icon = global.blueIcon[ikonNumber(downSpeed)];
                         } else {
-                            rikon = ikonNumber(upSpeed);
-                            notifyIcon1.Icon = global.redIcon[rikon];
+                            notifyIcon1.Icon = global.redIcon[ikonNumber(upSpeed)];
                         }
                         break;
                     case iconSelectEnum.activity:
@@ -160,16 +155,13 @@ namespace brirero {
         /// </summary>
         private void getValue() {
             float d = 0;
-            double raw_d = 0;
             float u = 0;
-            double raw_u = 0;
             try {
                 // RawValue is cumulative bytes per adapter and feeds the totals menu. NextValue
                 // gives the rate and is summed over all adapters only when no single NIC is
                 // selected (-1).
                 for (int i = 0; i < global.netCounterDownload.Count(); i++) {
-                    raw_d = Convert.ToDouble(global.netCounterDownload[i].RawValue);
-                    global.downloadByteByNic[i] = raw_d;
+                    global.downloadByteByNic[i] = global.netCounterDownload[i].RawValue;
                     if (global.selectedNic == -1) d += global.netCounterDownload[i].NextValue();
                 }
                 if (global.selectedNic != -1) d = global.netCounterDownload[global.selectedNic].NextValue();
@@ -177,8 +169,7 @@ namespace brirero {
                 // This loop uses the download counter count for the upload array too, so both
                 // counter lists must have the same length.
                 for (int i = 0; i < global.netCounterDownload.Count(); i++) {
-                    raw_u = Convert.ToDouble(global.netCounterUpload[i].RawValue);
-                    global.uploadByteByNic[i] = raw_u;
+                    global.uploadByteByNic[i] = global.netCounterUpload[i].RawValue;
                     if (global.selectedNic == -1) u += global.netCounterUpload[i].NextValue();
                 }
                 if (global.selectedNic != -1) u = global.netCounterUpload[global.selectedNic].NextValue();

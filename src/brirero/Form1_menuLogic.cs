@@ -284,8 +284,7 @@ namespace brirero {
 
         // a mode kiválasztása
         private void modeMenu_DropDownItemClicked(object sender, ToolStripItemClickedEventArgs e) {
-            int downModeNumber = (int)global.modeActual;
-            modeStruct downModeList = global.modeList[downModeNumber];
+            modeStruct oldMode = global.modeList[(int)global.modeActual];
             string oldName = "";
             foreach (var item in modeMenu.DropDownItems) {
                 if (item is ToolStripMenuItem) {
@@ -368,11 +367,10 @@ namespace brirero {
                     break;
             }
             modeFunktion();            
-            int upModeNumber = (int)global.modeActual;
-            modeStruct upModeList = global.modeList[upModeNumber];
+            modeStruct newMode = global.modeList[(int)global.modeActual];
             // When both the old and new modes have sizable borders, the current size is kept and
             // only the layout is refreshed.
-            if (downModeList.borderStyle == FormBorderStyle.Sizable & upModeList.borderStyle == FormBorderStyle.Sizable) {
+            if (oldMode.borderStyle == FormBorderStyle.Sizable & newMode.borderStyle == FormBorderStyle.Sizable) {
                 newFormSize();
                 return;
             }
@@ -380,7 +378,7 @@ namespace brirero {
             // When leaving a sizable mode, the current user size is saved into every sizable mode
             // entry so it comes back later. modeStruct is a struct, so it is copied, changed and
             // stored back.
-            if (downModeList.borderStyle == FormBorderStyle.Sizable & upModeList.borderStyle != FormBorderStyle.Sizable) {
+            if (oldMode.borderStyle == FormBorderStyle.Sizable & newMode.borderStyle != FormBorderStyle.Sizable) {
                 for (int i = 0; i < global.modeList.Count; i++) {
                     if (global.modeList[i].borderStyle == FormBorderStyle.Sizable) {
                         modeStruct change = global.modeList[i];
@@ -390,8 +388,8 @@ namespace brirero {
                     }
                 }
             }
-            FormBorderStyle = upModeList.borderStyle;
-            Size = new System.Drawing.Size(upModeList.sizeX,upModeList.sizeY);
+            FormBorderStyle = newMode.borderStyle;
+            Size = new System.Drawing.Size(newMode.sizeX,newMode.sizeY);
             newFormSize();
         }
 

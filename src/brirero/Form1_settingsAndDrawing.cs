@@ -131,13 +131,11 @@ namespace brirero
 
             // The mode's integer value is used directly as an index into modeList, so the enum
             // order and the list order must match.
-            int d = (int)global.modeActual;
-
             // The mode entry sets both the border style and the window size, replacing the saved
             // size.
-            modeStruct den = global.modeList[d];
-            this.FormBorderStyle = den.borderStyle;
-            this.Size = new Size(den.sizeX, den.sizeY);
+            modeStruct modeEntry = global.modeList[(int)global.modeActual];
+            this.FormBorderStyle = modeEntry.borderStyle;
+            this.Size = new Size(modeEntry.sizeX, modeEntry.sizeY);
             modeFunktion();
             global.customPing = Properties.Settings.Default.customPing;
 
@@ -383,12 +381,12 @@ namespace brirero
                                     // colour.
                                     if (downwidth > upwidth)
                                     {
-                                        grs.DrawLine(penBothDraw, (float)i, height, i, height - upwidth);
+                                        grs.DrawLine(penBothDraw, i, height, i, height - upwidth);
                                         grs.DrawLine(penDownLoadDraw, i, height - upwidth, i, height - downwidth);
                                     }
                                     else
                                     {
-                                        grs.DrawLine(penBothDraw, (float)i, height, i, height - downwidth);
+                                        grs.DrawLine(penBothDraw, i, height, i, height - downwidth);
                                         grs.DrawLine(penUpLoadDraw, i, height - downwidth, i, height - upwidth);
                                     }
                                 }
